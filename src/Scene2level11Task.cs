@@ -1,0 +1,206 @@
+using UnityEngine;
+
+/// <summary>
+/// Three-stop version of the bin pickup flow, where the third stop ends in the win screen.
+/// </summary>
+public class Scene2level11Task : MonoBehaviour
+{
+    public GameObject panel;
+    public GameObject GarbagrPickbutton;
+    public GameObject Panel;
+    public Animator panelAnim;
+
+    public GameObject playerTruck;
+    public GameObject dustBin1;
+    public GameObject[] dustBin2;
+    public GameObject winPanll;
+    public GameObject rccCam, simplCam;
+    public GameObject parkingCol;
+    public GameObject nextCollider;
+    public GameObject Dusty;
+    public GameObject moreArrows;
+    public GameObject oldArrows;
+    public GameObject prefabTrash;
+    public GameObject Dummy_Truck;
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+
+    private void OnTriggerStay(Collider other)
+    {
+        if(other.gameObject.tag== "Front")
+        {
+
+            panel.SetActive(true);
+        }
+        else if(other.gameObject.tag == "Back")
+        {
+            GarbagrPickbutton.SetActive(true);
+            Debug.Log("okaz Back");
+
+        }
+
+    }
+    private void OnTriggerExit(Collider other)
+    {
+        if (other.gameObject.tag == "Front")
+        {
+
+            panel.SetActive(false);
+        }
+        else if (other.gameObject.tag == "Back")
+        {
+            GarbagrPickbutton.SetActive(false);
+
+
+        }
+      
+
+    }
+
+    /// <summary>
+    /// Each press schedules fresh calls without cancelling pending ones, and the string method
+    /// names are not checked by the compiler. The pickup starts at 2.6 s, and control returns at
+    /// about 9.6 s.
+    /// </summary>
+    public void onGarbagepickBtn()
+    {
+
+        Panel.SetActive(true);
+        Invoke("fadeIn", 0.2f);
+        Invoke("fadeOut", 2.6f);
+        Invoke("RealGame", 2.6f);
+      
+
+    }
+    public void onGarbagepickBtn2()
+    {
+
+        Panel.SetActive(true);
+        Invoke("fadeIn", 0.2f);
+        Invoke("fadeOut", 2.6f);
+        Invoke("RealGame2", 2.6f);
+    }
+    public void onGarbagepickBtn3()
+    {
+
+        Panel.SetActive(true);
+        Invoke("fadeIn", 0.2f);
+        Invoke("fadeOut", 2.6f);
+        Invoke("RealGame3", 2.6f);
+    }
+    void fadeIn()
+    {
+        panelAnim.SetBool("FadeIn", true);
+    }
+    void fadeOut()
+    {
+        panelAnim.SetBool("FadeIn", false);
+    }
+
+    public void RealGame()
+    {
+        Dummy_Truck.SetActive(true);
+        Dummy_Truck.transform.localPosition = new Vector3(228, 84, 32);
+        // A Y angle of 270 is the same heading as -90.
+        Dummy_Truck.transform.localEulerAngles = new Vector3(0, 270, 0);
+        parkingCol.SetActive(false);
+        Panel.SetActive(false);
+        GarbagrPickbutton.SetActive(false);
+        rccCam.SetActive(false);
+        simplCam.SetActive(true);
+        playerTruck.SetActive(false);
+        // Dusty stays on after the first stop and is only switched off in afterCol2.
+        Dusty.SetActive(true); 
+        dustBin1.SetActive(false);
+        Invoke("afterCol1", 7f);
+
+
+    }
+    public void RealGame2()
+    {
+        Dummy_Truck.SetActive(true);
+        Dummy_Truck.transform.localPosition = new Vector3(228.5f, 84, 62.5f);
+        Dummy_Truck.transform.localEulerAngles = new Vector3(0, 270, 0);
+        parkingCol.SetActive(false);
+        Panel.SetActive(false);
+        GarbagrPickbutton.SetActive(false);
+        rccCam.SetActive(false);
+        simplCam.SetActive(true);
+        playerTruck.SetActive(false);
+        dustBin1.SetActive(false);
+        Dusty.SetActive(true);
+        Invoke("afterCol2", 7f);
+
+
+    }
+    public void RealGame3()
+    {
+        Dummy_Truck.SetActive(true);
+        // GetComponentInChildren also finds an Animator on Dummy_Truck itself. If neither it nor
+        // an active child has one, this throws.
+        Dummy_Truck.GetComponentInChildren<Animator>().enabled = true;
+        // prefabTrash is shown only for the final stop.
+        prefabTrash.SetActive(true);
+        Dummy_Truck.transform.localPosition = new Vector3(402.929410f, 93.5f, -416.146393f);
+        Dummy_Truck.transform.localEulerAngles = new Vector3(0, 0, 0);
+        parkingCol.SetActive(false);
+        Panel.SetActive(false);
+        GarbagrPickbutton.SetActive(false);
+        rccCam.SetActive(false);
+        simplCam.SetActive(true);
+        playerTruck.SetActive(false);
+        dustBin1.SetActive(false);
+        Invoke("winPanl", 7f);
+
+
+    }
+    /// <summary>
+    /// Enables winScript, which must be on this GameObject.
+    /// </summary>
+    void winPanl()
+    {
+        GetComponent<winScript>().enabled = true;
+    }
+    /// <summary>
+    /// dustBin2 needs at least two entries here.
+    /// </summary>
+    void afterCol1()
+    {
+        
+        dustBin2[0].SetActive(true);
+        dustBin2[1].SetActive(true);
+        nextCollider.SetActive(true);
+        playerTruck.SetActive(true);
+        Dummy_Truck.SetActive(false);
+        rccCam.SetActive(true);
+        simplCam.SetActive(false);
+    }
+    void afterCol2()
+    {
+
+        dustBin2[0].SetActive(true);
+        dustBin2[1].SetActive(true);
+        nextCollider.SetActive(true);
+        playerTruck.SetActive(true);
+        Dummy_Truck.SetActive(false);
+        rccCam.SetActive(true);
+        simplCam.SetActive(false);
+        // After the second stop, guidance switches from oldArrows to moreArrows.
+        moreArrows.SetActive(true);
+        oldArrows.SetActive(false);
+        Dusty.SetActive(false);
+
+    }
+
+  
+}
