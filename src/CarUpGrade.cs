@@ -57,8 +57,7 @@ public class CarUpGrade : MonoBehaviour {
 		sldCar3 [1].value = PlayerPrefs.GetFloat ("sldCar31");
 		sldCar3 [2].value = PlayerPrefs.GetFloat ("sldCar32");
 
-		// Only car 1's paint unlock is restored on start; the flags for cars 2 and 3 are written
-		// elsewhere but not read here.
+		// Each car's paint unlock is restored on start from "c1clr", "c2clr" and "c3clr".
 		if (PlayerPrefs.GetInt ("c1clr") == 1) 
 		{
 			// The loop touches indices 0 to 3, so each colour button array needs at least four
@@ -68,6 +67,22 @@ public class CarUpGrade : MonoBehaviour {
 				C1clr [i].interactable = true;
 			}
 			unlockcolorC1.SetActive (false);
+		}
+		if (PlayerPrefs.GetInt ("c2clr") == 1) 
+		{
+			for (int i = 0; i <= 3; i++) 
+			{
+				C2clr [i].interactable = true;
+			}
+			unlockcolorC2.SetActive (false);
+		}
+		if (PlayerPrefs.GetInt ("c3clr") == 1) 
+		{
+			for (int i = 0; i <= 3; i++) 
+			{
+				C3clr [i].interactable = true;
+			}
+			unlockcolorC3.SetActive (false);
 		}
 	}
 
@@ -368,7 +383,7 @@ public class CarUpGrade : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// Car 2's paint unlock; Start does not read "c2clr" back.
+	/// Car 2's paint unlock, kept as "c2clr" and restored by Start.
 	/// </summary>
 	public void UnlockColorCar2fun()
 	{
@@ -520,7 +535,7 @@ public class CarUpGrade : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// Car 3's paint unlock; Start does not read "c3clr" back.
+	/// Car 3's paint unlock, kept as "c3clr" and restored by Start.
 	/// </summary>
 	public void UnlockColorCar3fun()
 	{

@@ -105,7 +105,7 @@ public class truckcran : MonoBehaviour
 		// 0.0743.
 		if (up) {
 			// Level 9 gets a higher lift cap: 0.0733 instead of 0.0296.
-			if (PlayerPrefs.GetInt ("LevelNumber") == 9) {
+			if (PlayerPrefs.GetInt ("LevelNum") == 9) {
 				if (Z.transform.localScale.y <= 0.0733f) {
 					
 					Z.transform.localScale += new Vector3 (0, 0.001f, 0);

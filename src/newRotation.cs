@@ -1,0 +1,12 @@
+using UnityEngine;
+
+/// <summary>
+/// Turns the car-wash roller that lies across the car about its forward axis while enabled.
+/// </summary>
+public class newRotation : MonoBehaviour
+{
+	private void Update()
+	{
+		base.transform.Rotate(Vector3.forward * Time.deltaTime * 180f);
+	}
+}
