@@ -22,8 +22,9 @@ static class Program
 		while (!quit && (line = Console.ReadLine()) != null)
 		{
 			line = line.Trim();
+			string[] words = line.Split(' ', 4, StringSplitOptions.RemoveEmptyEntries);
 			if (line.Length > 0 && !line.StartsWith("#"))
-				Run(line.Split(' ', 4, StringSplitOptions.RemoveEmptyEntries));
+				Engine.Guard(line, () => { Run(words); return null; });
 		}
 	}
 
@@ -81,7 +82,7 @@ static class Program
 			if (field == null || arg(3) == null)
 				Console.WriteLine("unknown field: " + arg(2) + " on " + w[1]);
 			else
-				Engine.Guard("set", () => { field.SetValue(script, Parse(arg(3), field.FieldType)); return null; });
+				field.SetValue(script, Parse(arg(3), field.FieldType));
 		}
 		else if (w[0] == "call")
 		{
@@ -92,7 +93,7 @@ static class Program
 			if (target.m == null)
 				Console.WriteLine("unknown method: " + arg(2) + " on " + w[1]);
 			else
-				Engine.Guard(arg(2), () => target.m.Invoke(target.t, count == 0 ? null : new[] { Parse(w[3], target.m.GetParameters()[0].ParameterType) }));
+				target.m.Invoke(target.t, count == 0 ? null : new[] { Parse(w[3], target.m.GetParameters()[0].ParameterType) });
 		}
 		else
 		{
