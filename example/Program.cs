@@ -70,19 +70,25 @@ static class Program
 		if (w[0] == "show")
 		{
 			Console.WriteLine(Format(go));
-			foreach (var script in go.GetComponents<MonoBehaviour>())
-				foreach (var f in script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
-					Console.WriteLine("  " + script.GetType().Name + "." + f.Name + " = " + Format(f.GetValue(script)));
+			Transform t = go.transform;
+			Console.WriteLine("  position " + Format(t.localPosition) + ", rotation " + Format(t.localEulerAngles) + ", scale " + Format(t.localScale));
+			foreach (var c in go.GetComponents<Component>())
+				foreach (var m in c.GetType().GetMembers(BindingFlags.Public | BindingFlags.Instance)
+					.Where(m => m.DeclaringType.IsSubclassOf(typeof(Component)) && (m is FieldInfo || m is PropertyInfo p && p.GetIndexParameters().Length == 0)))
+					Console.WriteLine("  " + c.GetType().Name + "." + m.Name + " = " + Format(m is FieldInfo f ? f.GetValue(c) : ((PropertyInfo)m).GetValue(c)));
 		}
 		else if (w[0] == "set")
 		{
 			string[] name = (arg(2) ?? "").Split('.');
 			var script = go.GetComponents<Component>().FirstOrDefault(c => c.GetType().Name == name[0]);
 			FieldInfo field = name.Length == 2 ? script?.GetType().GetField(name[1]) : null;
-			if (field == null || arg(3) == null)
+			PropertyInfo property = name.Length == 2 && field == null ? script?.GetType().GetProperty(name[1]) : null;
+			if ((field == null && property?.SetMethod?.IsPublic != true) || arg(3) == null)
 				Console.WriteLine("unknown field: " + arg(2) + " on " + w[1]);
-			else
+			else if (field != null)
 				field.SetValue(script, Parse(arg(3), field.FieldType));
+			else
+				property.SetValue(script, Parse(arg(3), property.PropertyType));
 		}
 		else if (w[0] == "call")
 		{
@@ -128,6 +134,8 @@ static class Program
 				return c.gameObject.name;
 			case string s:
 				return s;
+			case Vector3 v:
+				return "(" + Format(v.x) + ", " + Format(v.y) + ", " + Format(v.z) + ")";
 			case IEnumerable list:
 				return "[" + string.Join(", ", list.Cast<object>().Select(Format)) + "]";
 			default:
