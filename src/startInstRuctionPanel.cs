@@ -14,6 +14,7 @@ public class startInstRuctionPanel : MonoBehaviour {
     {
 
         carCntrols.SetActive(false);
+		timer.SetActive (false);
         instPanel.SetActive(true);
         inst.SetActive(true);
 

@@ -166,6 +166,7 @@ public class LevelTests : SceneTest
 	{
 		var inst = Hidden(Add<startInstRuctionPanel>("Level"));
 		inst.carCntrols.SetActive(true);
+		inst.timer.SetActive(true);
 		var things = Hidden(Add<thingsOnStarting>("Level"));
 		var truck = Add<vehicleonStartwithPos>("Level");
 		var trucks = Add<OnStartTrucksPosition>("Level");
