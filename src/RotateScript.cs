@@ -7,6 +7,6 @@ public class RotateScript : MonoBehaviour
 {
 	private void Update()
 	{
-		base.transform.Rotate(Vector3.up * Time.deltaTime * 180f);
+		transform.Rotate(Vector3.up * Time.deltaTime * 180f);
 	}
 }

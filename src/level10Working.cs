@@ -56,55 +56,55 @@ public class level10Working : MonoBehaviour
 	{
 		if (other.gameObject.tag == "Player")
 		{
-			this.buttonToEnter.SetActive(true);
+			buttonToEnter.SetActive(true);
 		}
 	}
 
 	public void onClickEnterBtn()
 	{
-		this.Panel.SetActive(true);
+		Panel.SetActive(true);
 		// Invoke finds methods by name, so renaming fadeIn, fadeOut or RealGame silently stops
 		// these calls. RealGame fires together with fadeOut at 2.6s, so the swap happens as the
 		// fade starts to clear.
-		base.Invoke("fadeIn", 0.2f);
-		base.Invoke("fadeOut", 2.6f);
-		base.Invoke("RealGame", 2.6f);
+		Invoke("fadeIn", 0.2f);
+		Invoke("fadeOut", 2.6f);
+		Invoke("RealGame", 2.6f);
 	}
 
 	private void fadeIn()
 	{
-		this.panelAnim.SetBool("FadeIn", true);
+		panelAnim.SetBool("FadeIn", true);
 	}
 
 	private void fadeOut()
 	{
-		this.panelAnim.SetBool("FadeIn", false);
+		panelAnim.SetBool("FadeIn", false);
 	}
 
 	public void RealGame()
 	{
-		this.TruckCAm.SetActive(false);
-		this.playerCar.SetActive(false);
-		this.dummyCar.SetActive(true);
-		this.dummyCar.transform.localPosition = new Vector3(54.16f, 95.15f, 1146.05f);
-		this.dummyCar.transform.localEulerAngles = new Vector3(0f, 0f, 0f);
-		this.dirtGameObj.SetActive(true);
-		this.rccCam.SetActive(false);
-		this.simplCam.SetActive(true);
-		this.carControl.SetActive(false);
-		this.instPanel.SetActive(true);
-		this.buttonToEnter.SetActive(false);
-		this.Panel.SetActive(false);
+		TruckCAm.SetActive(false);
+		playerCar.SetActive(false);
+		dummyCar.SetActive(true);
+		dummyCar.transform.localPosition = new Vector3(54.16f, 95.15f, 1146.05f);
+		dummyCar.transform.localEulerAngles = new Vector3(0f, 0f, 0f);
+		dirtGameObj.SetActive(true);
+		rccCam.SetActive(false);
+		simplCam.SetActive(true);
+		carControl.SetActive(false);
+		instPanel.SetActive(true);
+		buttonToEnter.SetActive(false);
+		Panel.SetActive(false);
 	}
 
 	public void onClickPayBtn()
 	{
-		this.instPanel.SetActive(false);
-		this.ParticlSystm.SetActive(true);
-		this.roller1.GetComponent<RotateScript>().enabled = true;
-		this.roller2.GetComponent<RotateScript>().enabled = true;
-		this.roller3.GetComponent<newRotation>().enabled = true;
-		base.StartCoroutine("washing");
+		instPanel.SetActive(false);
+		ParticlSystm.SetActive(true);
+		roller1.GetComponent<RotateScript>().enabled = true;
+		roller2.GetComponent<RotateScript>().enabled = true;
+		roller3.GetComponent<newRotation>().enabled = true;
+		StartCoroutine("washing");
 	}
 
 	/// <summary>
@@ -113,17 +113,16 @@ public class level10Working : MonoBehaviour
 	private IEnumerator washing()
 	{
 		yield return new WaitForSeconds(3f);
-		this.dirt1.SetActive(false);
+		dirt1.SetActive(false);
 		yield return new WaitForSeconds(3f);
-		this.dirt2.SetActive(false);
+		dirt2.SetActive(false);
 		yield return new WaitForSeconds(2f);
-		this.dirt3.SetActive(false);
+		dirt3.SetActive(false);
 		yield return new WaitForSeconds(2f);
-		this.dirt4.SetActive(false);
+		dirt4.SetActive(false);
 		yield return new WaitForSeconds(3f);
 		// A winScript must sit on this same object, or GetComponent returns null and this line
 		// throws.
-		base.GetComponent<winScript>().enabled = true;
-		yield break;
+		GetComponent<winScript>().enabled = true;
 	}
 }

@@ -41,12 +41,12 @@ public class level5CraneCollider : MonoBehaviour
 	{
 		if (other.gameObject.tag == "Front")
 		{
-			this.panel.SetActive(true);
+			panel.SetActive(true);
 			return;
 		}
 		if (other.gameObject.tag == "Back")
 		{
-			this.GarbagrPickbutton.SetActive(true);
+			GarbagrPickbutton.SetActive(true);
 		}
 	}
 
@@ -54,45 +54,45 @@ public class level5CraneCollider : MonoBehaviour
 	{
 		if (other.gameObject.tag == "Front")
 		{
-			this.panel.SetActive(false);
+			panel.SetActive(false);
 			return;
 		}
 		if (other.gameObject.tag == "Back")
 		{
-			this.GarbagrPickbutton.SetActive(false);
+			GarbagrPickbutton.SetActive(false);
 		}
 	}
 
 	public void onGarbagepickBtn()
 	{
-		this.Panel.SetActive(true);
-		base.Invoke("fadeIn", 0.2f);
-		base.Invoke("fadeOut", 2.6f);
-		base.Invoke("RealGame", 2.6f);
+		Panel.SetActive(true);
+		Invoke("fadeIn", 0.2f);
+		Invoke("fadeOut", 2.6f);
+		Invoke("RealGame", 2.6f);
 	}
 
 	private void fadeIn()
 	{
-		this.panelAnim.SetBool("FadeIn", true);
+		panelAnim.SetBool("FadeIn", true);
 	}
 
 	private void fadeOut()
 	{
-		this.panelAnim.SetBool("FadeIn", false);
+		panelAnim.SetBool("FadeIn", false);
 	}
 
 	public void RealGame()
 	{
 		// Dummy_Truck is shown wherever it already stands in the scene, because no position is set
 		// here.
-		this.Dummy_Truck.SetActive(true);
-		this.parkingCol.SetActive(false);
-		this.Panel.SetActive(false);
-		this.GarbagrPickbutton.SetActive(false);
-		this.craneControls.SetActive(true);
-		this.rccCam.SetActive(false);
-		this.simplCam.SetActive(true);
-		this.carControls.SetActive(false);
-		this.playerTruck.SetActive(false);
+		Dummy_Truck.SetActive(true);
+		parkingCol.SetActive(false);
+		Panel.SetActive(false);
+		GarbagrPickbutton.SetActive(false);
+		craneControls.SetActive(true);
+		rccCam.SetActive(false);
+		simplCam.SetActive(true);
+		carControls.SetActive(false);
+		playerTruck.SetActive(false);
 	}
 }

@@ -7,6 +7,6 @@ public class newRotation : MonoBehaviour
 {
 	private void Update()
 	{
-		base.transform.Rotate(Vector3.forward * Time.deltaTime * 180f);
+		transform.Rotate(Vector3.forward * Time.deltaTime * 180f);
 	}
 }
