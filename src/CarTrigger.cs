@@ -87,9 +87,6 @@ void Update(){
                 // Counts down from 5 while in a wrong-way zone; 4.96 shows as "5.0" with one
                 // decimal.
                 failtime -= Time.deltaTime;
-                int minutes = Mathf.FloorToInt(failtime / 60F);
-                int seconds = Mathf.FloorToInt(failtime - minutes * 60);
-                int fractions = Mathf.FloorToInt(failtime * 10);
                 failtext.text = failtime.ToString("f1");
                 if (failtime <= 0)
                 {
